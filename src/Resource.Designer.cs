@@ -1,0 +1,5 @@
+using _Microsoft.Android.Resource.Designer;
+namespace quaderia {
+    public class Resource : ResourceConstant {
+    }
+}

@@ -9,10 +9,10 @@ public partial class JLSP : ContentPage
     /// Matches the question count stated in the About text.
     /// </summary>
     static int Qcount = 23;
-    public JLSP()
-    {
-        InitializeComponent();
-    }
+
+    Label CountCtrl, lblQuestion;
+    RadioButton OptAns1, OptAns2, OptAns3;
+    Button cmdNext, cmdAboutProfiler;
 
     private void InitializeComponent()
     {
@@ -142,54 +142,5 @@ public partial class JLSP : ContentPage
         grid.Add(cmdAboutProfiler, 1, 6);
 
         Content = new ScrollView { Content = grid };
-    }
-
-    private void cmdAboutProf(object sender, EventArgs e)
-    {
-        string c = "" +
-                              "• This app profiles users ages 4–11 \n" +
-                              "• The profiler consists of 23 questions \n" +
-                              "• To answer a question select the apropriatte button. \n";
-        DisplayAlert("Kite Academy Profiling App", c, "OK");
-    }
-
-    private void CheckedChangeda(object sender, CheckedChangedEventArgs e)
-    {
-        // CheckedChanged also fires when a button is unchecked, so only the newly checked choice
-        // advances; otherwise picking one answer would call NxtQ twice, once for the old choice
-        // clearing.
-        if (e.Value)
-        {
-            NxtQ();
-        }
-    }
-    private void CheckedChangedb(object sender, CheckedChangedEventArgs e)
-    {
-        if (e.Value)
-        {
-            NxtQ();
-        }
-    }
-    private void CheckedChangedc(object sender, CheckedChangedEventArgs e)
-    {
-        if (e.Value)
-        {
-            NxtQ();
-        }
-    }
-
-    /// <summary>
-    /// Handler form for the Next button's Clicked event; it shares the same step as picking an
-    /// answer.
-    /// </summary>
-    private void NxtQ(object sender, EventArgs e)
-    {
-        NxtQ();
-    }
-
-    private void NxtQ() 
-    {
-        
-
     }
 }

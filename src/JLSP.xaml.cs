@@ -85,6 +85,10 @@ namespace quaderia
             return AllOfTexts;
         }
         /// <summary>
+        /// Scores the answers against the key file and replaces this page with the result page.
+        /// </summary>
+        public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, AtwoordFile, Antw, "Junior Learning Style Profiler");
+        /// <summary>
         /// Clears the chosen options, moves the counter on and loads the next question. Next stays
         /// disabled until an option is picked again.
         /// </summary>

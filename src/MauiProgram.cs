@@ -10,7 +10,7 @@ public static class MauiProgram
     {
         var builder = MauiApp.CreateBuilder();
         builder
-            .UseMauiApp<App1>()
+            .UseMauiApp<App>()
             .ConfigureMauiHandlers(handlers =>
             {
 #if ANDROID

@@ -148,6 +148,11 @@ public partial class Slsp : ContentPage
         cmdNext.IsEnabled = false;
     }
     /// <summary>
+    /// Scores the answers against the key file and replaces this page with the result page.
+    /// </summary>
+    public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, AtwoordFile, Antw, "Senior Learning Style Profiler");
+
+    /// <summary>
     /// Each of the three handlers records its own letter for the current question. It then turns
     /// Next dark blue and enables it.
     /// </summary>

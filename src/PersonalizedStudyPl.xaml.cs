@@ -1,0 +1,9 @@
+namespace quaderia;
+
+public partial class PersonalizedStudyPl : ContentPage
+{
+    public PersonalizedStudyPl()
+    {
+        InitializeComponent();
+    }
+}

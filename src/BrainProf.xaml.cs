@@ -12,7 +12,7 @@ namespace quaderia;
 #pragma warning disable CS1591 // No XML comment required here
 public partial class BrainProf : ContentPage
 {
-    //	CHANGE THIS LINE TO THE NUMBER OF QUESTIONS YOU HAVE!
+    //	ONE MORE THAN THE NUMBER OF QUESTIONS YOU HAVE: the answers are kept in Antw[1..30].
     static int Qcount = 31;
 
     /// <summary>
@@ -24,21 +24,21 @@ public partial class BrainProf : ContentPage
     int xCountr;
     /// <summary>
     /// Qcount is static because a field initializer cannot read instance fields. With 31 slots the
-    /// indices run 0..30: the radio handlers write at the counter value, and the scoring reads
-    /// Antw[k - 1] for k 1..30, which is indices 0..29.
+    /// indices run 0..30: the radio handlers write at the counter value, the number of the question
+    /// shown, and the scoring reads Antw[k] for k 1..30.
     /// </summary>
     public string[] Antw = new string[Qcount];
     int num;
 
     /// <summary>
     /// A constructor cannot await, so ReadLines is started and the first question appears once the
-    /// package file has been read. The counter is set to "0" first, so the first Next click
-    /// searches for "0q=".
+    /// package file has been read. The counter shows "1", the number of the first question,
+    /// so the first Next click searches for "2q=".
     /// </summary>
     public BrainProf()
 	{
 		InitializeComponent();
-		lblCountr.Text = "0";
+		lblCountr.Text = "1";
 		ReadLines();
 	}
 	/// <summary>
@@ -74,10 +74,16 @@ public partial class BrainProf : ContentPage
 	/// </summary>
 	public async void ReadNextLine(object sender, EventArgs args) //handles the next question
     {
+		// The Next after the last answer shows the result instead of another question.
+		if (int.Parse(lblCountr.Text) == Qcount - 1)
+		{
+			await CalcResultsAsync();
+			return;
+		}
 		using Stream fileStream = await FileSystem.Current.OpenAppPackageFileAsync(DataFile);
 		using (StreamReader sr = new StreamReader(fileStream))
 		{
-			// The loop ends only when a question line for the current counter is found. If the
+			// The loop ends only when a question line for the next counter value is found. If the
 			// file runs out first, ReadLine returns null and the Contains call on it throws, so a
 			// block for every counter value reached must exist.
 			bool doLoop = true;
@@ -87,10 +93,10 @@ public partial class BrainProf : ContentPage
 				// scan stays on question lines only if every block is exactly three lines and the
 				// file starts with a question line.
 				string current = sr.ReadLine();
-				// The key is built from the counter text, e.g. counter "7" gives "7q=". Contains
+				// The key is the next question's number, e.g. counter "6" gives "7q=". Contains
 				// also finds "7q=" inside "17q=" or "27q=", so blocks must be in ascending order
 				// for the first hit to be the intended one.
-				string nextQuest = lblCountr.Text + "q=";
+				string nextQuest = (int.Parse(lblCountr.Text) + 1) + "q=";
 				if (current.Contains(nextQuest))
 				{
 					int num = int.Parse(lblCountr.Text);
@@ -127,12 +133,6 @@ public partial class BrainProf : ContentPage
 				// This runs after the clearing above, so Next always ends disabled until the user
 				// picks a choice for the new question.
 				cmdNext.IsEnabled = false;
-				// This compares the counter as text. It fires in the same click that moves the
-				// counter to "30", right after that question's text is loaded.
-				if (lblCountr.Text == "30")
-				{
-					await CalcResultsAsync();
-				}
 			}
 		}
 	}
@@ -180,9 +180,9 @@ public partial class BrainProf : ContentPage
 								k = 1;
 						    }
 						    // The key pairs a question number with the stored letter. With k = 5
-						    // and Antw[4] = "b" it is "5b". A null slot joins as an empty string,
+						    // and Antw[5] = "b" it is "5b". A null slot joins as an empty string,
 						    // giving just "5", which matches any line containing a 5.
-						    string CorrectAns = k.ToString() + Antw[k - 1];
+						    string CorrectAns = k.ToString() + Antw[k];
 						    // A line that does not match is dropped and the same key is tried on
 						    // the next line. Keys must therefore appear in ascending order, and
 						    // each one must be present. Otherwise ReadLine eventually returns null
@@ -485,7 +485,7 @@ public partial class BrainProf : ContentPage
 	private void checkchangeA(object sender, CheckedChangedEventArgs e)
 	{
 		// The counter label only ever holds digits written by this page, so int.Parse does not
-		// fail here. It must stay within 0..30 to fit Antw.
+		// fail here. It must stay within 1..30 to fit Antw.
 		int index = int.Parse(lblCountr.Text);
 		Antw[index ] = "a";
 		cmdNext.IsEnabled = true;	

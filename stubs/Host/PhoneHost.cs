@@ -38,6 +38,9 @@ public sealed class PhoneHost : IDisposable
 
     public Page CurrentPage => ui.Invoke(() => window.Page is Shell shell ? shell.CurrentPage : window.Page);
 
+    /// <summary>The shell's first page, the home page, which may lie behind the page on top.</summary>
+    public Page Home => ui.Invoke(() => ((IShellContentController)((Shell)window.Page).CurrentItem.CurrentItem.CurrentItem).Page);
+
     void Report(string line)
     {
         lock (events)
@@ -109,12 +112,15 @@ public sealed class PhoneHost : IDisposable
         }
     }
 
-    /// <summary>Runs one typed command and prints the page it leaves on screen.</summary>
-    public string Do(string command)
+    /// <summary>
+    /// Runs one typed command on the current page, or on the given one, and prints the page it
+    /// leaves on screen.
+    /// </summary>
+    public string Do(string command, Page on = null)
     {
         string[] words = command.Trim().Split(' ', 2);
         string verb = words[0], rest = words.Length > 1 ? words[1].Trim() : "";
-        string error = ui.Invoke(() => Run(verb, rest));
+        string error = ui.Invoke(() => Run(on ?? CurrentPage, verb, rest));
         if (error != null)
         {
             Report("[" + error + "]");
@@ -123,10 +129,10 @@ public sealed class PhoneHost : IDisposable
         return Screen();
     }
 
-    string Run(string verb, string rest)
+    string Run(Page page, string verb, string rest)
     {
-        var shown = Shown(CurrentPage).ToList();
-        var names = Names(CurrentPage);
+        var shown = Shown(page).ToList();
+        var names = Names(page);
         string Name(Element e) => names.TryGetValue(e, out var n) ? n : e.StyleId;
         T Find<T>(string target, Func<T, string> label) where T : Element =>
             shown.OfType<T>().FirstOrDefault(e => Name(e) == target || label(e) == target);
@@ -221,10 +227,13 @@ public sealed class PhoneHost : IDisposable
 
     public T OnUi<T>(Func<T> f) => ui.Invoke(f);
 
-    /// <summary>The current page as text: its title, then each visible element that shows something.</summary>
-    public string Screen() => ui.Invoke(() =>
+    /// <summary>
+    /// The current page, or the given one, as text: its title, then each visible element that
+    /// shows something.
+    /// </summary>
+    public string Screen(Page page = null) => ui.Invoke(() =>
     {
-        var page = CurrentPage;
+        page ??= CurrentPage;
         var names = Names(page);
         var text = new StringBuilder();
         var titleView = Shell.GetTitleView(page) as View;

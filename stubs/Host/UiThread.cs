@@ -53,7 +53,14 @@ sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherProvider
     public override void Post(SendOrPostCallback d, object state)
     {
         Interlocked.Increment(ref pending);
-        queue.Add((d, state));
+        try
+        {
+            queue.Add((d, state));
+        }
+        catch (InvalidOperationException)
+        {
+            Interlocked.Decrement(ref pending); // the app was closed
+        }
     }
 
     public override void Send(SendOrPostCallback d, object state) => Invoke(() => { d(state); return 0; });

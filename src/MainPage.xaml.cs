@@ -286,20 +286,20 @@ namespace quaderia
 
         public async Task<(string version, string apkUrl)> GetLatestVersionInfoAsync()
         {
-            string url = "https://www.updates.example/downloads/quaderia/version.json";
+            string url = Preferences.Get("UpdateUrl", "https://www.updates.example/downloads/quaderia/version.json");
 
             try
             {
                 using HttpClient client = new();
                 string json = await client.GetStringAsync(url);
-              return ("version1", "apkurl");
+                using var info = System.Text.Json.JsonDocument.Parse(json);
+                return (info.RootElement.GetProperty("version").GetString(), info.RootElement.GetProperty("apkUrl").GetString());
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Failed to fetch version info: " + ex.Message);
-                // On any failure this returns "0.0.0" with an empty url, and that version is not
-                // empty.
-                return ("0.0.0", "");
+                // On any failure this returns an empty version, so no update is downloaded.
+                return ("", "");
             }
         }
 

@@ -133,7 +133,7 @@ public sealed class PhoneHost : IDisposable
     {
         var shown = Shown(page).ToList();
         var names = Names(page);
-        string Name(Element e) => names.TryGetValue(e, out var n) ? n : e.StyleId;
+        string Name(Element e) => NameOf(names, e);
         T Find<T>(string target, Func<T, string> label) where T : Element =>
             shown.OfType<T>().FirstOrDefault(e => Name(e) == target || label(e) == target);
         (T Element, string Value) FindWithValue<T>(Func<T, string> label) where T : Element
@@ -241,7 +241,7 @@ public sealed class PhoneHost : IDisposable
         text.AppendLine("== " + title);
         foreach (var e in Shown(page))
         {
-            string name = names.TryGetValue(e, out var n) ? n : e.StyleId;
+            string name = NameOf(names, e);
             switch (e)
             {
                 case Label label when !string.IsNullOrEmpty(label.Text):
@@ -299,6 +299,9 @@ public sealed class PhoneHost : IDisposable
     static string FirstLabel(Element element) => element is Label label
         ? label.Text
         : ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Select(FirstLabel).FirstOrDefault(t => t != null);
+
+    static string NameOf(Dictionary<Element, string> names, Element element) =>
+        names.TryGetValue(element, out var name) ? name : element.StyleId;
 
     /// <summary>The x:Name of each named element: the page's fields that hold elements.</summary>
     static Dictionary<Element, string> Names(Page page) =>

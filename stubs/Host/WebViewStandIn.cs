@@ -40,12 +40,7 @@ sealed class WebViewStandIn : ViewHandler<IWebView, object>
 
     void LoadSource()
     {
-        string url = VirtualView.Source switch
-        {
-            UrlWebViewSource source => source.Url,
-            HtmlWebViewSource source => null,
-            _ => null,
-        };
+        string url = (VirtualView.Source as UrlWebViewSource)?.Url;
         if (string.IsNullOrEmpty(url))
         {
             return;

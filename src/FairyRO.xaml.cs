@@ -22,9 +22,9 @@ public partial class FairyRO : ContentPage
     
      protected override bool OnBackButtonPressed()
     {
-        // Back first walks the WebView history; only at its first page does it stop speech and
-        // restore the web view.
-        if (WebView1.CanGoBack)
+        // Back walks the history of the shown WebView; while a narration hides it, or at its first
+        // page, back stops speech and restores the web view.
+        if (WebView1.IsVisible && WebView1.CanGoBack)
         {
             WebView1.GoBack();
             return true;
@@ -64,6 +64,9 @@ public partial class FairyRO : ContentPage
     {
 
         CancelSpeech();
+        cmdTTS.Text = "Narrate";
+        WebView1.IsVisible = true;
+        TTSLabel.IsVisible = false;
         WebView1.GoBack();
      
     }

@@ -68,6 +68,9 @@ namespace quaderia
             if (selectedButton != null)
                 selectedButton.BackgroundColor = selectedColor;
 
+            // Text colour and bold follow the selected tab too, as on the first showing.
+            UpdateButtonStyles(selectedTab);
+
 
         }
 
@@ -259,11 +262,11 @@ namespace quaderia
                 // the installed one. An empty or null version skips the download.
                 if (!string.IsNullOrEmpty(latestVersion) && installedVersion != latestVersion)
                 {
-                    // DownloadAPKAsync returns null when the download fails, and that null is
-                    // passed on to InstallAPK unchanged.
+                    // DownloadAPKAsync returns null when the download fails; then nothing is installed.
                     string apkPath = await DownloadAPKAsync(apkUrl);
 
-                    InstallAPK(apkPath);
+                    if (apkPath != null)
+                        InstallAPK(apkPath);
                 }
             }
             catch (Exception ex)

@@ -13,7 +13,7 @@ public partial class fPictures : ContentPage
 {
     public int currentIndex;
     /// <summary>
-    /// Upper bound for Next, kept apart from how many paths filelist.txt yields.
+    /// Upper bound for Next; Next also stops at the last path that filelist.txt yields.
     /// </summary>
     public int totalFiles = 1208;
     public string fileName = "";
@@ -178,9 +178,8 @@ public partial class fPictures : ContentPage
             return;
         }
 
-        // The bound is totalFiles, not imagePaths.Length. An index past the loaded list is caught
-        // by the bounds check in ReadDataAsync, which shows an alert.
-        if (currentIndex < totalFiles - 1)
+        // The bound is the smaller of totalFiles and the loaded list, so Next stops at the last picture.
+        if (currentIndex < Math.Min(totalFiles, imagePaths.Length) - 1)
         {
             currentIndex++;
             await ReadDataAsync();
@@ -283,16 +282,14 @@ public partial class fPictures : ContentPage
                         {
                             using (var canvas = new SKCanvas(grayscaleBitmap))
                             {
-                                var paint = new SKPaint
-                                {
-                                    ColorFilter = SKColorFilter.CreateColorMatrix(new float[]
+                                using var filter = SKColorFilter.CreateColorMatrix(new float[]
                                     {
                                0.2126f, 0.7152f, 0.0722f, 0, 0,
                                0.2126f, 0.7152f, 0.0722f, 0, 0,
                                0.2126f, 0.7152f, 0.0722f, 0, 0,
                                0, 0, 0, 1, 0
-                                    })
-                                };
+                                    });
+                                using var paint = new SKPaint { ColorFilter = filter };
 
                                 canvas.DrawBitmap(originalBitmap, new SKRect(0, 0, originalBitmap.Width, originalBitmap.Height), paint);
                             }

@@ -22,6 +22,13 @@ public class PagesTests
         screen = phone.Do("tap Stop Narrating");
         Assert.Contains("[Narrate]", screen);
         Assert.Contains("[speech stopped]", phone.Events);
+
+        // Back while narrating stops it and shows the same tale again.
+        phone.Do("tap Narrate");
+        screen = phone.Do("back");
+        Assert.Contains("[Narrate]", screen);
+        Assert.Contains("WebView1: file:///android_asset/littleredhen.htm", screen);
+        Assert.Equal(2, phone.Events.Count(e => e == "[speech stopped]"));
     }
 
     [Fact]

@@ -35,6 +35,9 @@ public class PicturesTests
 
         phone.Do("tap Next");
         Assert.Equal("Assets/Images/threebears.png", Shown(phone));
+        phone.Do("tap Next");
+        Assert.Equal("Assets/Images/threebears.png", Shown(phone));
+        Assert.DoesNotContain(phone.Events, e => e.StartsWith("[alert] Error"));
         phone.Do("tap Previous");
         Assert.Contains("[Share] (disabled)", phone.Do("tap Previous"));
         Assert.Equal("Assets/Images/foxandgrapes.png", Shown(phone));

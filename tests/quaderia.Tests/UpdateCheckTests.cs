@@ -20,7 +20,7 @@ public class UpdateCheckTests
     }
 
     /// <summary>A later start whose update address points at a server on this machine, serving the given version.</summary>
-    static (string Cache, IReadOnlyList<string> Events) StartWithServer(string version)
+    static (string Cache, IReadOnlyList<string> Events) StartWithServer(string version, bool apk = true)
     {
         int port = FreePort();
         string root = $"http://127.0.0.1:{port}/";
@@ -37,6 +37,11 @@ public class UpdateCheckTests
                     var body = context.Request.Url.AbsolutePath == "/version.json"
                         ? Encoding.UTF8.GetBytes($"{{\"version\":\"{version}\",\"apkUrl\":\"{root}quaderia.apk\"}}")
                         : Apk;
+                    if (!apk && body == Apk)
+                    {
+                        context.Response.StatusCode = 404;
+                        body = Array.Empty<byte>();
+                    }
                     context.Response.OutputStream.Write(body);
                     context.Response.Close();
                 }
@@ -58,6 +63,14 @@ public class UpdateCheckTests
         var (cache, events) = StartWithServer("2.0.0");
         Assert.Equal(Apk, File.ReadAllBytes(Path.Combine(cache, "quaderia.apk")));
         Assert.Contains(events, e => e.StartsWith("[alert] App Update Available: "));
+    }
+
+    [Fact]
+    public void FailedDownloadAnnouncesNothing()
+    {
+        var (cache, events) = StartWithServer("2.0.0", apk: false);
+        Assert.False(File.Exists(Path.Combine(cache, "quaderia.apk")));
+        Assert.Empty(events);
     }
 
     [Fact]

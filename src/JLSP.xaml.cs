@@ -30,7 +30,8 @@ namespace quaderia
         /// <summary>
         /// Scans the bundled file line by line until it finds the question for the current counter.
         /// That line and the next three are shown as the question and its three options. Any
-        /// exception is written to the console, and the returned string is always empty.
+        /// exception is written to the console and shown in an alert, and the returned string is
+        /// always empty.
         /// </summary>
         public async Task<string> ReadLines(string DataFile)
         {   string AllOfTexts = ""; int f1; bool LineFound;
@@ -40,8 +41,8 @@ namespace quaderia
             {	using (var sorcStream = await FileSystem.Current.OpenAppPackageFileAsync(DataFile))
                 { using (var reader = new StreamReader(sorcStream))
                     {	LineFound = true;
-                        // The loop ends only when the question key is found, so every line before
-                        // it is read and skipped.
+                        // The loop ends when the question key is found, so every line before it is
+                        // read and skipped, or when the counter is past the last question.
                         while (LineFound)
                         {   string word1 = reader.ReadLine();
                             // The key comes from the counter text. A counter of 5 looks for a line
@@ -65,15 +66,15 @@ namespace quaderia
                             // Runs on every line read, not only when the question is found.
                             f1 = int.Parse(CountCtrl.Text);
                             // When the counter reaches Qcount, it is stepped back by one, Next is
-                            // disabled and relabelled, the reader is closed, and the results are
-                            // calculated.
+                            // disabled and relabelled, the reader is closed, the results are
+                            // calculated and the loop ends.
                             if (f1 == Qcount)
                             {	f1 = int.Parse(CountCtrl.Text);
                                 CountCtrl.Text = (f1-1).ToString();
                                 cmdNext.IsEnabled = false;
                                 cmdNext.Text = "_calculating result, please wait";
                                 cmdNext.IsEnabled = false;
-                                reader.Close(); CalcResults();
+                                reader.Close(); CalcResults(); LineFound = false;
                             }
                         }
                     }
@@ -81,6 +82,7 @@ namespace quaderia
             }
             catch (Exception ex)
             {   Console.WriteLine(ex.Message);
+                await DisplayAlert("Error", $"Error in ReadLines: {ex.Message}", "OK");
             }
             return AllOfTexts;
         }

@@ -15,15 +15,15 @@ public partial class JobHunting : ContentPage
     {
         base.OnBackButtonPressed();
 
-        // Back always returns true, so the page is never left; history only steps back when
-        // available.
+        // Back steps through the page's history first; without history false lets the page be
+        // left.
         if (JobHunt.CanGoBack)
         {
             JobHunt.GoBack();
             return true;
         }
         else
-            return true;
+            return false;
 
     }
 }

@@ -37,24 +37,18 @@ public partial class Shakespear : ContentPage
     {
         base.OnBackButtonPressed();
         string Kies = pickerGuide.SelectedItem as string;
-        // Every branch steps back all three web views, hidden ones included.
+        // Each branch steps back only the web view that is shown; the hidden ones keep their pages.
         if (Kies == "Full Plays")
         {
-            SonnetWebView.GoBack();
-            GuidesWebView.GoBack();
             FullPlaysWebView.GoBack();
         }
         else if (Kies == "Study Guides")
         {
-            SonnetWebView.GoBack();
             GuidesWebView.GoBack();
-            FullPlaysWebView.GoBack();
         }
         else if (Kies == "Sonnets")
         {
             SonnetWebView.GoBack();
-            GuidesWebView.GoBack();
-            FullPlaysWebView.GoBack();
         }
         // Returning true consumes the back press, so the page stays open whatever the base call
         // returns.

@@ -88,7 +88,7 @@ public partial class Slsp : ContentPage
                 qCnt = int.Parse(CountCtrl.Text);
                 // When the counter equals Qcount, the counter is stepped back by one and Next is
                 // disabled before the results are calculated. The reader is closed first so the
-                // file is released before the results step runs.
+                // file is released before the results step runs, and the loop ends.
                 if (qCnt == Qcount)
                 {
                     qCnt = int.Parse(CountCtrl.Text);
@@ -99,14 +99,16 @@ public partial class Slsp : ContentPage
                    
                     reader.Close();
                     CalcResults();
+                    a = false;
                 }
             }
         }
         catch (Exception ex)
         {
-            // Any failure while reading, such as a missing file or a line with no match, is only
-            // written to the console. The controls keep their previous text.
+            // Any failure while reading, such as a missing file or a line with no match, is
+            // written to the console and shown in an alert. The controls keep their previous text.
             Console.WriteLine(ex.Message);
+            await DisplayAlert("Error", $"Error in ReadLines: {ex.Message}", "OK");
         }
 
         return AllOfTexts;

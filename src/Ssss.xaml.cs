@@ -23,7 +23,8 @@ namespace quaderia {
         }
 
         /// <summary>
-        /// Always returns true, so the platform never pops this page itself.
+        /// Always returns true, so the platform never pops this page; without history it pops
+        /// itself.
         /// </summary>
         protected override bool OnBackButtonPressed() {
             base.OnBackButtonPressed();
@@ -31,7 +32,7 @@ namespace quaderia {
                 AppWebView.GoBack();
                 return true;
             }
-            Navigation.PushAsync(new MainPage());
+            Navigation.PopAsync();
             return true;
         }
     }

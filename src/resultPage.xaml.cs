@@ -11,10 +11,10 @@ public partial class resultPage : ContentPage
 
 	protected override bool OnBackButtonPressed()
 	{
-		// Returning true stops the default back navigation, so back pushes a new MainPage onto the
-		// stack instead of popping this page.
+		// Returning true stops the default back navigation; this page pops itself, back to the
+		// page the profiler was opened from.
 		base.OnBackButtonPressed();
-		Navigation.PushAsync(new MainPage());
+		Navigation.PopAsync();
 		return true;
 	}
     private void commandPrint(object sender, EventArgs args)
@@ -51,6 +51,13 @@ public partial class resultPage : ContentPage
 
         // The mailto URI puts the address in unescaped; only subject and body are percent-encoded.
         // If no address is stored, "not.set" is used as the recipient.
-        Launcher.OpenAsync(new Uri(emailUri));
+        try
+        {
+            await Launcher.OpenAsync(new Uri(emailUri));
+        }
+        catch (Exception ex)
+        {
+            await DisplayAlert("Error", $"An error occurred while opening the mail app: {ex.Message}", "OK");
+        }
     }
 }

@@ -9,7 +9,7 @@ public partial class JSSPage : ContentPage
 {
     /// <summary>
     /// Shows the grade saved under "PlayerGrade" on open, but leaves the picker unselected, so the
-    /// answer and return handlers read a null SelectedItem until the pupil picks a grade.
+    /// answer and return handlers use the saved grade until the pupil picks one.
     /// </summary>
     public JSSPage()
     {
@@ -58,7 +58,7 @@ public partial class JSSPage : ContentPage
 
     void maakAntwOop(object sender, EventArgs e)
     {
-        string grade = pickerGrade.SelectedItem as string;
+        string grade = pickerGrade.SelectedItem as string ?? Preferences.Default.Get("PlayerGrade", "Grade X");
         // The picker stays locked while answers show, so the grade cannot change under the open
         // answers page.
         pickerGrade.IsEnabled = false;
@@ -91,7 +91,7 @@ public partial class JSSPage : ContentPage
     /// </summary>
     void maakAntwToe(object sender, EventArgs e)
     {
-        string grade = pickerGrade.SelectedItem as string;
+        string grade = pickerGrade.SelectedItem as string ?? Preferences.Default.Get("PlayerGrade", "Grade X");
         pickerGrade.IsEnabled = true;
         if (grade == "Grade 4")
         {
@@ -123,7 +123,8 @@ public partial class JSSPage : ContentPage
     /// </summary>
     protected override bool OnBackButtonPressed()
     {
-        string grade = pickerGrade.SelectedItem as string;
+        // The picker is locked while answers show, so then no tips page is walked.
+        string grade = pickerGrade.IsEnabled ? pickerGrade.SelectedItem as string : null;
         if (grade == "Grade 4" && Grade4WebView.CanGoBack)
         {
             Grade4WebView.GoBack();

@@ -114,23 +114,23 @@ namespace quaderia
         /// </summary>
         void CheckedChangeda(object sender, CheckedChangedEventArgs e)
         {   int f1 = int.Parse(CountCtrl.Text);
-            // Option a is recorded only while the counter is below 24.
-            if (f1<24)
-            {   if (f1 == 23) { Antw[22] = "a"; } else { Antw[f1] = "a";}
-                cmdNext.BackgroundColor = Color.FromRgb(0,0,128);
+            // Option a is recorded only while the counter is at most Qcount.
+            if (f1 <= Qcount)
+            {   if (f1 == Qcount) { Antw[Qcount - 1] = "a"; } else { Antw[f1] = "a";}
+                cmdNext.BackgroundColor = Colors.Navy;
                 cmdNext.IsEnabled = true;
             }
         }
         void CheckedChangedb(object sender, CheckedChangedEventArgs e)
         {   int f1 = int.Parse(CountCtrl.Text);
-            if (f1 == 23) { Antw[22] = "b"; } else { Antw[f1] = "b";}
-            cmdNext.BackgroundColor = Color.FromRgb(0, 0, 128);
+            if (f1 == Qcount) { Antw[Qcount - 1] = "b"; } else { Antw[f1] = "b";}
+            cmdNext.BackgroundColor = Colors.Navy;
             cmdNext.IsEnabled = true;
         }
         void CheckedChangedc(object sender, CheckedChangedEventArgs e)
         {   int f1 = int.Parse(CountCtrl.Text);
-            if (f1 == 23) { Antw[22] = "c"; } else { Antw[f1] = "c"; }
-            cmdNext.BackgroundColor = Color.FromRgb(0, 0, 128);
+            if (f1 == Qcount) { Antw[Qcount - 1] = "c"; } else { Antw[f1] = "c"; }
+            cmdNext.BackgroundColor = Colors.Navy;
             cmdNext.IsEnabled = true;
         }
     }

@@ -56,10 +56,10 @@ namespace quaderia
             var normalColor = Colors.Blue;
             var selectedColor = Colors.LightBlue;
 
-            // #0000FF is the same colour as Colors.Blue, so Junior is reset to the normal colour
-            // like the other three, and its text is set to white.
-            JuniorButton.BackgroundColor = Color.FromArgb("#0000FF");
-            JuniorButton.TextColor = Color.FromArgb("#FFFFFF");
+            // Junior is reset to the normal colour like the other three, and its text is set to
+            // white.
+            JuniorButton.BackgroundColor = normalColor;
+            JuniorButton.TextColor = Colors.White;
 
             SeniorButton.BackgroundColor = normalColor;
             MoreButton.BackgroundColor = normalColor;
@@ -77,29 +77,29 @@ namespace quaderia
         private void UpdateButtonStyles(string selectedTab)
         {
             // Define colors for selected and unselected states
-            var selectedBackground = Color.FromArgb("#0000FF");    // Blue
-            var selectedTextColor = Color.FromArgb("#FFFFFF");     // White text
-            var unselectedBackground = Color.FromArgb("#ADD8E6");  // Light blue
-            var unselectedTextColor = Color.FromArgb("#000000");   // Black text
+            var unselectedBackground = Colors.Blue;
+            var unselectedTextColor = Colors.White;
+            var selectedBackground = Colors.LightBlue;
+            var selectedTextColor = Colors.Black;
 
             // JuniorButton Styling
-            JuniorButton.BackgroundColor = (selectedTab == "Junior") ? unselectedBackground : selectedBackground;
-            JuniorButton.TextColor = (selectedTab == "Junior") ? unselectedTextColor : selectedTextColor;
+            JuniorButton.BackgroundColor = (selectedTab == "Junior") ? selectedBackground : unselectedBackground;
+            JuniorButton.TextColor = (selectedTab == "Junior") ? selectedTextColor : unselectedTextColor;
             JuniorButton.FontAttributes = (selectedTab == "Junior") ? FontAttributes.Bold : FontAttributes.None;
 
             // SeniorButton Styling
-            SeniorButton.BackgroundColor = (selectedTab == "Senior") ? unselectedBackground : selectedBackground;
-            SeniorButton.TextColor = (selectedTab == "Senior") ? unselectedTextColor : selectedTextColor;
+            SeniorButton.BackgroundColor = (selectedTab == "Senior") ? selectedBackground : unselectedBackground;
+            SeniorButton.TextColor = (selectedTab == "Senior") ? selectedTextColor : unselectedTextColor;
             SeniorButton.FontAttributes = (selectedTab == "Senior") ? FontAttributes.Bold : FontAttributes.None;
 
             // MoreButton Styling
-            MoreButton.BackgroundColor = (selectedTab == "More") ? unselectedBackground : selectedBackground;
-            MoreButton.TextColor = (selectedTab == "More") ? unselectedTextColor : selectedTextColor;
+            MoreButton.BackgroundColor = (selectedTab == "More") ? selectedBackground : unselectedBackground;
+            MoreButton.TextColor = (selectedTab == "More") ? selectedTextColor : unselectedTextColor;
             MoreButton.FontAttributes = (selectedTab == "More") ? FontAttributes.Bold : FontAttributes.None;
 
             // AIButton Styling
-            AIButton.BackgroundColor = (selectedTab == "AISec") ? unselectedBackground : selectedBackground;
-            AIButton.TextColor = (selectedTab == "AISec") ? unselectedTextColor : selectedTextColor;
+            AIButton.BackgroundColor = (selectedTab == "AISec") ? selectedBackground : unselectedBackground;
+            AIButton.TextColor = (selectedTab == "AISec") ? selectedTextColor : unselectedTextColor;
             AIButton.FontAttributes = (selectedTab == "AISec") ? FontAttributes.Bold : FontAttributes.None;
 
         }

@@ -161,12 +161,13 @@ public partial class Slsp : ContentPage
     void CheckedChangeda(object sender, CheckedChangedEventArgs e)
     {
         int q = int.Parse(CountCtrl.Text);
-        if (q <= 33)
+        if (q <= Qcount)
         {
-            // Counter value 33 is stored under index 32, so the last answer goes into slot 32.
-            if (q == 33) { q = 32; }
+            // Counter value Qcount is stored under index Qcount - 1, so the last answer goes into
+            // the last slot.
+            if (q == Qcount) { q = Qcount - 1; }
             Antw[q] = "a";
-            cmdNext.BackgroundColor = Color.FromRgb(0, 0, 128);
+            cmdNext.BackgroundColor = Colors.Navy;
             cmdNext.IsEnabled = true;
         }
         
@@ -174,18 +175,18 @@ public partial class Slsp : ContentPage
     void CheckedChangedb(object sender, CheckedChangedEventArgs e)
     {
         int q = int.Parse(CountCtrl.Text);
-        // Counter value 33 is folded to 32 here as in the first option handler.
-        if (q == 33) { q = 32; }
+        // Counter value Qcount is folded to Qcount - 1 here as in the first option handler.
+        if (q == Qcount) { q = Qcount - 1; }
         Antw[q] = "b";
-        cmdNext.BackgroundColor = Color.FromRgb(0, 0, 128);
+        cmdNext.BackgroundColor = Colors.Navy;
         cmdNext.IsEnabled = true;
     }
     void CheckedChangedc(object sender, CheckedChangedEventArgs e)
     {
         int q = int.Parse(CountCtrl.Text);
-        if (q == 33) { q = 32; }
+        if (q == Qcount) { q = Qcount - 1; }
         Antw[q] = "c";
-        cmdNext.BackgroundColor = Color.FromRgb(0, 0, 128);
+        cmdNext.BackgroundColor = Colors.Navy;
         cmdNext.IsEnabled = true;
     }
 }

@@ -195,7 +195,7 @@ public partial class fPictures : ContentPage
         // navigation and edits on, Share greyed out until an edit is made.
         cmdPrev.IsEnabled = true;
         cmdNext.IsEnabled = true;
-        cmdeMail.TextColor = Color.FromRgba("D3D3D3");
+        cmdeMail.TextColor = Colors.LightGray;
         cmdeMail.IsEnabled = false;
         cmdSoek.IsEnabled = true;
         ConvertToGrayscaleButton.IsEnabled = true;
@@ -227,7 +227,7 @@ public partial class fPictures : ContentPage
         // Same reset as in NxtQ.
         cmdPrev.IsEnabled = true;
         cmdNext.IsEnabled = true;
-        cmdeMail.TextColor = Color.FromRgba("D3D3D3");
+        cmdeMail.TextColor = Colors.LightGray;
         cmdeMail.IsEnabled = false;
         cmdSoek.IsEnabled = true;
         ConvertToGrayscaleButton.IsEnabled = true;

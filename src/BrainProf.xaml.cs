@@ -63,7 +63,6 @@ public partial class BrainProf : ContentPage
 				    current = sr.ReadLine();
 			    index = current.IndexOf("=", 0) + 1;
 			    OptAns2.Content = current.Substring(index);		//Answer choice 2
-				    int num = int.Parse(lblCountr.Text);
 				    return current;
 			    }
 		    }
@@ -157,10 +156,6 @@ public partial class BrainProf : ContentPage
 			// k loop does all the counting.
 			for (int j = 1; j <= Qcount; j++) 
 				    {
-					    string Ai1 = "";
-					    string que = Antw[j];
-					    string AnsWer = string.Join(Ai1, que);
-					    string txt = j.ToString() + AnsWer;
 					    string X = "";
 					    string current = "";
 					    // k starts at 0 only so that the first pass can set it to 1. From then on

@@ -40,9 +40,7 @@ public async void ShareMe()
       // Waits one second before reading the page body.
       await Task.Delay(1000);                
     // Extract page content
-    string content;
-    var temp = await WebView1.EvaluateJavaScriptAsync("document.body.innerHTML");
-    content = temp;
+    string content = await WebView1.EvaluateJavaScriptAsync("document.body.innerHTML");
      // Limit size
         if (content.Length > 2000)
         {
@@ -79,7 +77,6 @@ public async void ShareMe()
     }
     private void OpenPicturesAsync(object sender, EventArgs args)
     {
-    var mylOpenUrl = new fPictures("", 1);
-    Navigation.PushAsync(mylOpenUrl);
+    Navigation.PushAsync(new fPictures("", 1));
     }
 }

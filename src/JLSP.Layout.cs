@@ -1,6 +1,3 @@
-using Microsoft.Maui.Networking;
-using System.Runtime.Intrinsics.Arm;
-
 namespace quaderia;
 
 public partial class JLSP : ContentPage

@@ -1,4 +1,3 @@
-using quaderia;
 namespace quaderia
 { 
     public partial class JLSP : ContentPage

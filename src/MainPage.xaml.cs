@@ -282,8 +282,7 @@ namespace quaderia
 
         public string GetInstalledVersion()
         {
-            var version = AppInfo.VersionString; // Example: "1.0.1"
-            return version; // Example: "1.0.1"
+            return AppInfo.VersionString; // Example: "1.0.1"
 
         }
 

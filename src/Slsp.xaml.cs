@@ -1,8 +1,4 @@
-using SkiaSharp;
-using System.Net.Http.Headers;
-using Microsoft.Maui.Layouts;
 using Microsoft.Maui.Storage;
-using System.Security.Cryptography;
 
 namespace quaderia;
 

@@ -80,12 +80,12 @@ public partial class fPictures : ContentPage
         using var stream = Android.App.Application.Context.Assets.Open("Assets/scripts/filelist.txt");
         using var reader = new StreamReader(stream);
 
-        string[] nx;
+        string[] paths;
 
         string content;
         content = await reader.ReadToEndAsync();
 
-        nx = content
+        paths = content
          .Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
          .Where(line => line.Contains('='))
           .Select(line =>
@@ -99,10 +99,10 @@ public partial class fPictures : ContentPage
           })
           .ToArray();
 
-        Console.WriteLine($"Loaded {nx.Length} paths:");
-        foreach (var p in nx)
+        Console.WriteLine($"Loaded {paths.Length} paths:");
+        foreach (var p in paths)
             Console.WriteLine("? " + p);
-        return nx;
+        return paths;
     }
 
     public static Stream OpenAssetFile(string assetPath)
@@ -138,17 +138,15 @@ public partial class fPictures : ContentPage
     {
         try
         {
-            int x = currentIndex;
-
             // Only the upper bound is tested; PrevQ never moves currentIndex below 0.
-            if (imagePaths == null || imagePaths.Length <= x)
+            if (imagePaths == null || imagePaths.Length <= currentIndex)
             {
                 Console.WriteLine("Image paths are not loaded or index is out of bounds.");
                 await DisplayAlert("Error", "Image paths are not loaded or index is out of bounds.", "OK");
                 return;
             }
 
-            fileName = imagePaths[x];
+            fileName = imagePaths[currentIndex];
 
             using (var fileStream = await FileSystem.Current.OpenAppPackageFileAsync(fileName))
             {
@@ -298,10 +296,7 @@ public partial class fPictures : ContentPage
                             using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
                             {
                                 var bytes = data.ToArray();
-                                using (var memoryStream2 = new MemoryStream(bytes))
-                                {
-                                    PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
-                                }
+                                PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
                             }
 
                             originalBitmap.Dispose();
@@ -381,10 +376,7 @@ public partial class fPictures : ContentPage
                             using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
                             {
                                 var bytes = data.ToArray();
-                                using (var memoryStream2 = new MemoryStream(bytes))
-                                {
-                                    PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
-                                }
+                                PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
                             }
 
                             originalBitmap.Dispose();
@@ -569,10 +561,7 @@ public partial class fPictures : ContentPage
         using (var data = image.Encode(SKEncodedImageFormat.Png, 100))
         {
             var bytes = data.ToArray();
-            using (var memoryStream2 = new MemoryStream(bytes))
-            {
-                PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
-            }
+            PicView.Source = ImageSource.FromStream(() => new MemoryStream(bytes));
         }
 
         bitmap.Dispose();
@@ -684,12 +673,6 @@ public partial class fPictures : ContentPage
   
         var filePath = await SaveImageToFile();
 
-        string strTo, strSubject, @strBodyStr;
-
-        strTo = Preferences.Get("EmailAddress", "ERROR");
-        strSubject = "The image you created on 'School Enrichment and University Preparation Program'";
-        strBodyStr = "Attached please find the wonderful images created by you on 'School Enrichment and University Preparation Program: Pictures' ";
-
         // A null path means the save already showed its own alert.
         if (filePath == null)
         {
@@ -710,8 +693,7 @@ public partial class fPictures : ContentPage
 
     private async void cmdSoeker(object sender,EventArgs e)
     {
-        var searChPae = new SearchPage();
-        await Navigation.PushAsync(searChPae);
+        await Navigation.PushAsync(new SearchPage());
     }
 
 }

@@ -20,7 +20,7 @@ public partial class BrainProf : ContentPage
     /// not stored in app data. Each click and each result run reopens them from the start.
     /// </summary>
     string DataFile = "qs.txt";
-    string AtwoordFile = "as.txt";
+    string KeyFile = "as.txt";
     int xCountr;
     /// <summary>
     /// Qcount is static because a field initializer cannot read instance fields. With 31 slots the
@@ -149,7 +149,7 @@ public partial class BrainProf : ContentPage
 		//Reading Answers File
 		int RightBr = 0;
 		int LeftBr = 0;
-		using Stream fileStream = await FileSystem.Current.OpenAppPackageFileAsync(AtwoordFile);
+		using Stream fileStream = await FileSystem.Current.OpenAppPackageFileAsync(KeyFile);
         using (StreamReader sr = new StreamReader(fileStream))
 		{
 			// The break at the end of this body ends the j loop after its first pass, so the inner

@@ -3,7 +3,7 @@ namespace quaderia
     public partial class JLSP : ContentPage
     {	
       public string AllResults;
-      string DataFile = "jlsp.txt"; string AtwoordFile = "jlspscoring.txt";
+      string DataFile = "jlsp.txt"; string KeyFile = "jlspscoring.txt";
       string[] Antw = new string[Qcount]; public string gaanN = ""; public string iolinez = "";
      /// <summary>
      /// Shows a fixed explanation of learning-style profiling in a dialog with a single Close
@@ -33,34 +33,34 @@ namespace quaderia
         /// always empty.
         /// </summary>
         public async Task<string> ReadLines(string DataFile)
-        {   string AllOfTexts = ""; int f1; bool LineFound;
+        {   string AllOfTexts = ""; int f1; bool keepReading;
             //For StreamReader to read, it needs a input stream
             //To input stream, we need OpenAppPackageFileAsync
             try
-            {	using (var sorcStream = await FileSystem.Current.OpenAppPackageFileAsync(DataFile))
-                { using (var reader = new StreamReader(sorcStream))
-                    {	LineFound = true;
+            {	using (var stream = await FileSystem.Current.OpenAppPackageFileAsync(DataFile))
+                { using (var reader = new StreamReader(stream))
+                    {	keepReading = true;
                         // The loop ends when the question key is found, so every line before it is
                         // read and skipped, or when the counter is past the last question.
-                        while (LineFound)
-                        {   string word1 = reader.ReadLine();
+                        while (keepReading)
+                        {   string line = reader.ReadLine();
                             // The key comes from the counter text. A counter of 5 looks for a line
                             // containing "q5=".
-                            string word2 = "q" + CountCtrl.Text + "=";
-                           	if (word1.Contains(word2))
-                            {	int fSr = word1.IndexOf("=", 0) + 1;
+                            string questionKey = "q" + CountCtrl.Text + "=";
+                           	if (line.Contains(questionKey))
+                            {	int index = line.IndexOf("=", 0) + 1;
                                 // Shows the text after the first '='. For "q3=Which do you
                                 // prefer?" the '=' is at index 2, so the text starts at index 3.
-                                lblQuestion.Text = word1.Substring(fSr);
+                                lblQuestion.Text = line.Substring(index);
                                 // The file must hold the three options straight after the question
                                 // line, in a, b, c order, each with its text after the first '='.
-                                word1 = reader.ReadLine(); fSr = word1.IndexOf("=", 0) + 1;
-                                OptAns1.Content = word1.Substring(fSr);
-                                word1 = reader.ReadLine(); fSr = word1.IndexOf("=", 0) + 1;  
-                                OptAns2.Content = word1.Substring(fSr);
-                                word1 = reader.ReadLine(); fSr = word1.IndexOf("=", 0) + 1;
-                                OptAns3.Content = word1.Substring(fSr);
-                                LineFound = false;
+                                line = reader.ReadLine(); index = line.IndexOf("=", 0) + 1;
+                                OptAns1.Content = line.Substring(index);
+                                line = reader.ReadLine(); index = line.IndexOf("=", 0) + 1;  
+                                OptAns2.Content = line.Substring(index);
+                                line = reader.ReadLine(); index = line.IndexOf("=", 0) + 1;
+                                OptAns3.Content = line.Substring(index);
+                                keepReading = false;
                             }
                             // Runs on every line read, not only when the question is found.
                             f1 = int.Parse(CountCtrl.Text);
@@ -73,7 +73,7 @@ namespace quaderia
                                 cmdNext.IsEnabled = false;
                                 cmdNext.Text = "_calculating result, please wait";
                                 cmdNext.IsEnabled = false;
-                                reader.Close(); CalcResults(); LineFound = false;
+                                reader.Close(); CalcResults(); keepReading = false;
                             }
                         }
                     }
@@ -88,7 +88,7 @@ namespace quaderia
         /// <summary>
         /// Scores the answers against the key file and replaces this page with the result page.
         /// </summary>
-        public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, AtwoordFile, Antw, "Junior Learning Style Profiler");
+        public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, KeyFile, Antw, "Junior Learning Style Profiler");
         /// <summary>
         /// Clears the chosen options, moves the counter on and loads the next question. Next stays
         /// disabled until an option is picked again.

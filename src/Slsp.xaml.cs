@@ -5,7 +5,7 @@ namespace quaderia;
 public partial class Slsp : ContentPage
 {
     readonly string DataFile = "slsp.txt";
-    readonly string AtwoordFile = "slspscoring.txt";
+    readonly string KeyFile = "slspscoring.txt";
     /// <summary>
     /// Answers are indexed by question number. Each slot holds "a", "b" or "c" for the option last
     /// checked.
@@ -47,38 +47,38 @@ public partial class Slsp : ContentPage
             using var stream = await FileSystem.Current.OpenAppPackageFileAsync(DataFile);
             using var reader = new StreamReader(stream);
 
-            bool a = true;
-            while (a == true)
+            bool keepReading = true;
+            while (keepReading == true)
             {
 
                 string line = reader.ReadLine();
                 // The search key is rebuilt from the counter on every line read. Question lines
                 // look like "q<number>=text", so only the current question's line matches.
-                string srcq = "q" + CountCtrl.Text + "=";
+                string questionKey = "q" + CountCtrl.Text + "=";
              
-                if (line.Contains(srcq))
+                if (line.Contains(questionKey))
                 {
                    
                     // The text starts after the first '='. For example, in "q3=Text" the '=' is at
                     // index 2, so the substring starts at 3 and gives "Text". The three lines
                     // after a question line are read the same way as its answer options.
-                    int sResult = line.IndexOf("=", 0) + 1;
-                    lblQuestion.Text = line.Substring(sResult);
+                    int index = line.IndexOf("=", 0) + 1;
+                    lblQuestion.Text = line.Substring(index);
 
                     line = reader.ReadLine();
-                    sResult = line.IndexOf("=", 0) + 1;
-                    OptAns1.Content = line.Substring(sResult);
+                    index = line.IndexOf("=", 0) + 1;
+                    OptAns1.Content = line.Substring(index);
 
                     line = reader.ReadLine();
-                    sResult = line.IndexOf("=", 0) + 1;
-                    OptAns2.Content = line.Substring(sResult);
+                    index = line.IndexOf("=", 0) + 1;
+                    OptAns2.Content = line.Substring(index);
 
                     line = reader.ReadLine();
-                    sResult = line.IndexOf("=", 0) + 1;
-                    OptAns3.Content = line.Substring(sResult);
+                    index = line.IndexOf("=", 0) + 1;
+                    OptAns3.Content = line.Substring(index);
 
                  
-                    a = false;
+                    keepReading = false;
                 }
                 int qCnt;
                 qCnt = int.Parse(CountCtrl.Text);
@@ -95,7 +95,7 @@ public partial class Slsp : ContentPage
                    
                     reader.Close();
                     CalcResults();
-                    a = false;
+                    keepReading = false;
                 }
             }
         }
@@ -148,7 +148,7 @@ public partial class Slsp : ContentPage
     /// <summary>
     /// Scores the answers against the key file and replaces this page with the result page.
     /// </summary>
-    public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, AtwoordFile, Antw, "Senior Learning Style Profiler");
+    public Task CalcResults() => LearningStyleProfile.ShowResultAsync(this, KeyFile, Antw, "Senior Learning Style Profiler");
 
     /// <summary>
     /// Each of the three handlers records its own letter for the current question. It then turns
